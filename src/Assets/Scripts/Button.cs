@@ -1,0 +1,35 @@
+using UnityEngine;
+
+public partial class Button : MonoBehaviour
+{
+
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    void OnTouchDown()
+    {
+        EstoyPulsando = true;
+        Debug.Log("estoy punsaldo el elefante");
+    }
+
+    void OnTouchUp()
+    {
+        EstoyPulsando = false;
+    }
+
+    void OnTouchStay()
+    {
+        if ((!EstoyPulsando) && (EstoyPulsando == true))
+        {
+            EstoyPulsando = false;
+        }
+    }
+
+    void OnTouchExit()
+    {
+        EstoyPulsando = false;
+    }
+}

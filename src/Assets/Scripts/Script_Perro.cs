@@ -1,0 +1,40 @@
+using UnityEngine;
+
+public partial class Script_Perro : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		varSoloSueneUnaVez = true;
+		varAnimacion = GameObject.Find("Perro_Animacion");
+		varBocaAbierta = GameObject.Find("Perro_Boca_Abierta");
+		varBocaAbierta.active = false;
+		// Carga las caracteristicas del componente audio source que fue añadida como componente al GameObject QuadBoton
+		varSonido = GetComponent<AudioSource> ();
+    }
+	
+	// Update is called once per frame
+	void Update () {
+		// Sale de la aplicacion al precional la tecla escape
+		if (Input.GetKeyDown(KeyCode.Escape))
+			Application.Quit();
+		
+		varScriptButton1 = GetComponent<Script_detectar_toque>();		
+		valorBoton1 = varScriptButton1.EstoyPulsando;
+		
+		// El perro abre la boca mientras este pulsado
+		if (valorBoton1) {
+			if (varSoloSueneUnaVez) {
+				varSonido.Play ();
+				varSoloSueneUnaVez = false;
+			}
+			varBocaAbierta.active = true;
+			varAnimacion.active = false;
+		}
+		// Caso contrario el perro no se mueve
+		else if (!valorBoton1) {
+			varBocaAbierta.active = false;
+			varAnimacion.active = true;
+			varSoloSueneUnaVez = true;
+		}
+	}
+}

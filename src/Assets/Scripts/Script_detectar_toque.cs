@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public partial class Script_detectar_toque : MonoBehaviour
+{
+
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    void OnTouchDown()
+    {
+        EstoyPulsando = true;
+    }
+
+    void OnTouchUp()
+    {
+        EstoyPulsando = false;
+    }
+
+    void OnTouchStay()
+    {
+        if ((!EstoyPulsando) && (EstoyPulsando == true))
+        {
+            EstoyPulsando = false;
+        }
+    }
+
+    void OnTouchExit()
+    {
+        EstoyPulsando = false;
+    }
+}

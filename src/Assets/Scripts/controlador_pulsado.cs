@@ -1,0 +1,41 @@
+using UnityEngine;
+
+public partial class controlador_pulsado : MonoBehaviour {
+	
+	// Use this for initialization
+	void Start () {
+		varSoloSueneUnaVez = true;
+		varAnimacion = GameObject.Find("Elefante");
+		varBocaAbierta = GameObject.Find("Elefante_Boca_Abierta");
+		varBocaAbierta.active = false;
+		// Carga las caracteristicas del componente audio source que fue añadida como componente al GameObject QuadBoton
+		varSonido = GetComponent<AudioSource> ();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Sale de la aplicacion al precional la tecla escape
+		if (Input.GetKeyDown(KeyCode.Escape))
+			Application.Quit();
+
+		varScriptButton1 = GetComponent<Script_detectar_toque>();		
+		valorBoton1 = varScriptButton1.EstoyPulsando;
+
+		// El elefante abre la boca mientras este pulsado
+		if (valorBoton1) {
+			if (varSoloSueneUnaVez) {
+				varSonido.Play ();
+				varSoloSueneUnaVez = false;
+			}
+			Debug.Log ("recogido");
+			varBocaAbierta.active = true;
+			varAnimacion.active = false;
+		}
+		// Caso contrario el elefante no se mueve
+		else if (!valorBoton1) {
+			varBocaAbierta.active = false;
+			varAnimacion.active = true;
+			varSoloSueneUnaVez = true;
+		}
+	}
+}

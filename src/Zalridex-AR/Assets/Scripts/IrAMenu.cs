@@ -1,0 +1,25 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public partial class IrAMenu : MonoBehaviour
+{
+
+    // Use this for initialization
+    void Start()
+    {
+        SonidoBoton = GetComponent<AudioSource> ();
+    }
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+    void OnMouseUp()
+    {
+        // Camara a posicion Menu principal
+        Camera.main.transform.position = new Vector3(0,0f,-10f);
+        // Sonido boton
+        SonidoBoton.Play();
+    }
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public partial class IrAPlay : MonoBehaviour
+{
+
+    // Use this for initialization
+    void Start()
+    {
+        SonidoBoton = GetComponent<AudioSource>();
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+
+    void OnMouseUp()
+    {
+        // Camara a posicion Play
+        Camera.main.transform.position = new Vector3(18.69f, 0f, -10f);
+        // Sonido boton
+        SonidoBoton.Play();
+    }
+}

@@ -1,0 +1,50 @@
+using UnityEngine;
+using UnityEngine.UI;
+public partial class ScreenSetting3 : MonoBehaviour {
+
+    // Use this for initialization
+    void Start()
+    {
+        SonidoBoton = GetComponent<AudioSource>();
+
+        varControladorPrincipal = GameObject.Find ("CamaraPrincipal").GetComponent <ControladorPrincipal>();
+
+        BotonTrue = GameObject.Find("btnTrue3");
+        BotonFalse = GameObject.Find("btnFalse3");
+
+        if (varControladorPrincipal.Opcion_3 == true)
+        {
+            BotonTrue.SetActive(true);
+            BotonFalse.SetActive(false);
+        }
+        else
+        {
+            BotonTrue.SetActive(false);
+            BotonFalse.SetActive(true);
+        }
+    }
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+    void OnMouseDown () {
+
+        if (varControladorPrincipal.Opcion_3 == true)
+        {
+            varControladorPrincipal.Opcion_3 = false;
+            SonidoBoton.Play();
+            varControladorPrincipal.contadorOpcion = 1;
+            BotonTrue.SetActive(false);
+            BotonFalse.SetActive(true);
+        }
+        else
+        {
+            varControladorPrincipal.Opcion_3 = true;
+            SonidoBoton.Play();
+            varControladorPrincipal.contadorOpcion = 1;
+            BotonTrue.SetActive(true);
+            BotonFalse.SetActive(false);
+        }
+    }
+}

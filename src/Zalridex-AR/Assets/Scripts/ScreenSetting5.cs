@@ -1,0 +1,53 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public partial class ScreenSetting5 : MonoBehaviour {
+
+    public GameObject BotonTrue;
+
+    public GameObject BotonFalse;
+    // Use this for initialization
+    void Start()
+    {
+        SonidoBoton = GetComponent<AudioSource> ();
+
+        varControladorPrincipal = GameObject.Find ("CamaraPrincipal").GetComponent <ControladorPrincipal>();
+
+        BotonTrue = GameObject.Find("btnTrue5");
+        BotonFalse = GameObject.Find("btnFalse5");
+
+        if (varControladorPrincipal.Opcion_5 == true)
+        {
+            BotonTrue.SetActive(true);
+            BotonFalse.SetActive(false);
+        }
+        else
+        {
+            BotonTrue.SetActive(false);
+            BotonFalse.SetActive(true);
+        }
+    }
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+    void OnMouseDown () {
+
+        if (varControladorPrincipal.Opcion_5 == true){
+        varControladorPrincipal.Opcion_5 =false;
+            SonidoBoton.Play();
+            varControladorPrincipal.contadorOpcion = 1;
+            BotonTrue.SetActive(false);
+            BotonFalse.SetActive(true);
+        }
+        else
+        {
+            varControladorPrincipal.Opcion_5 = true;
+            SonidoBoton.Play();
+            varControladorPrincipal.contadorOpcion = 1;
+            BotonTrue.SetActive(true);
+            BotonFalse.SetActive(false);
+        }
+    }
+}
