@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class Button : MonoBehaviour
 {
+    // Verdadero mientras un dedo toca el objeto
+    public bool EstoyPulsando;
 
     // Use this for initialization
     void Start()

@@ -2,6 +2,19 @@ using UnityEngine;
 
 public partial class Script_Leon : MonoBehaviour {
 
+	// Permite que el sonido suene una sola vez por toque
+	public bool varSoloSueneUnaVez;
+	// Animacion del animal con la boca cerrada
+	public GameObject varAnimacion;
+	// Imagen del animal con la boca abierta
+	public GameObject varBocaAbierta;
+	// Sonido del animal
+	public AudioSource varSonido;
+	// Script que detecta el toque sobre el boton
+	public Script_detectar_toque varScriptButton1;
+	// Estado del boton en este fotograma
+	public bool valorBoton1;
+
 	// Use this for initialization
 	void Start () {
 		varSoloSueneUnaVez = true;

@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class Script_detectar_toque : MonoBehaviour
 {
+    // Verdadero mientras un dedo toca el objeto
+    public bool EstoyPulsando;
 
     // Use this for initialization
     void Start()

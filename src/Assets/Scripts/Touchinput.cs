@@ -3,6 +3,13 @@ using System.Collections.Generic;
 
 public partial class Touchinput : MonoBehaviour {
 
+	// Capas que reciben los toques
+	public LayerMask touchInputMask;
+	// Objetos tocados en el fotograma anterior
+	public GameObject[] touchesOld;
+	// Ultimo impacto del rayo
+	public RaycastHit hit;
+
 	private List<GameObject> touchList = new List<GameObject>();
 
 	void Update () {
@@ -20,7 +27,7 @@ public partial class Touchinput : MonoBehaviour {
 				Ray ray = GetComponent<Camera>().ScreenPointToRay(touch.position);
 				RaycastHit touchHit;
 				// objects hitted
-				if (Physics.Raycast(ray, out touchHit, touchInputMask)) {
+				if (Physics.Raycast(ray, out touchHit, Mathf.Infinity, touchInputMask)) {
 					GameObject recipient = touchHit.transform.gameObject;
 					touchList.Add(recipient);
 					// At first touch

@@ -2,6 +2,13 @@ using UnityEngine;
 
 public partial class ControladorPrincipal : MonoBehaviour {
 
+	// Imagenes que se muestran u ocultan durante el test
+	public GameObject BannerAnalizando;
+	public GameObject BannerInterrumpido;
+	public GameObject AnimacionGeneral;
+	public GameObject BannerVerdadero;
+	public GameObject BannerFalso;
+
 	/// Determina los nodalidades de Test a Realizar
 	public bool Opcion_1 = true;
 	public bool Opcion_2 = false;

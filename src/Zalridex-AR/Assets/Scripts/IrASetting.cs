@@ -3,6 +3,8 @@ using UnityEngine.SceneManagement;
 
 public partial class IrASetting : MonoBehaviour
 {
+    // Sonido del boton
+    public AudioSource SonidoBoton;
 
     // Use this for initialization
     void Start()

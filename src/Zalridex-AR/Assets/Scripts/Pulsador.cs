@@ -2,6 +2,11 @@ using UnityEngine;
 
 public partial class Pulsador : MonoBehaviour {
 
+	// Script que detecta el toque sobre el pulsador
+	public Script_detectar_toque varScriptButton1;
+	// Controlador con las opciones del test
+	public ControladorPrincipal varControladorPrincipal;
+
 	// Asigna el estado del pulsador a la variable pulsado
 	public bool EstadoPulsado;
     // Controla el numero de imagenes que se ha ejcutado maneja los tiempos de slide

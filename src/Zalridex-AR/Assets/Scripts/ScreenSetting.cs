@@ -2,6 +2,12 @@ using UnityEngine;
 
 public partial class ScreenSetting : MonoBehaviour {
 
+    // Controlador con las opciones del test
+    public ControladorPrincipal varControladorPrincipal;
+    // Imagenes de la opcion verdadera y falsa
+    public GameObject BotonTrue;
+    public GameObject BotonFalse;
+
     // Use this for initialization
     void Start () {
 

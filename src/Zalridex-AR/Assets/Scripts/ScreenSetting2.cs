@@ -1,7 +1,14 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 public partial class ScreenSetting2 : MonoBehaviour {
+
+    // Sonido del boton
+    public AudioSource SonidoBoton;
+    // Controlador con las opciones del test
+    public ControladorPrincipal varControladorPrincipal;
+    // Imagenes de la opcion verdadera y falsa
+    public GameObject BotonTrue;
+    public GameObject BotonFalse;
 
     // Use this for initialization
     void Start()

@@ -1,7 +1,11 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 public partial class ScreenSetting5 : MonoBehaviour {
+
+    // Sonido del boton
+    public AudioSource SonidoBoton;
+    // Controlador con las opciones del test
+    public ControladorPrincipal varControladorPrincipal;
 
     public GameObject BotonTrue;
 
