@@ -72,7 +72,7 @@ namespace UnityEngine
             if (!activeSelf)
                 return;
             bool recibido = false;
-            foreach (MonoBehaviour script in componentes.OfType<MonoBehaviour>().ToList())
+            foreach (MonoBehaviour script in componentes.OfType<MonoBehaviour>())
             {
                 MethodInfo metodo = script.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
                 if (metodo == null)
