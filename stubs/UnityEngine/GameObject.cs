@@ -71,17 +71,12 @@ namespace UnityEngine
         {
             if (!activeSelf)
                 return;
-            bool recibido = false;
             foreach (MonoBehaviour script in componentes.OfType<MonoBehaviour>())
             {
                 MethodInfo metodo = script.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                if (metodo == null)
-                    continue;
-                metodo.Invoke(script, metodo.GetParameters().Length == 1 ? new[] { value } : null);
-                recibido = true;
+                if (metodo != null)
+                    metodo.Invoke(script, metodo.GetParameters().Length == 1 ? new[] { value } : null);
             }
-            if (!recibido && options == SendMessageOptions.RequireReceiver)
-                Console.WriteLine("SendMessage " + methodName + " has no receiver!");
         }
 
         // Como en Unity, solo encuentra objetos activos
