@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Button : MonoBehaviour
+public class Button : MonoBehaviour
 {
     // Verdadero mientras un dedo toca el objeto
     public bool EstoyPulsando;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Script_Gato : MonoBehaviour {
+public class Script_Gato : MonoBehaviour {
 
 	// Permite que el sonido suene una sola vez por toque
 	public bool varSoloSueneUnaVez;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Script_Leon : MonoBehaviour {
+public class Script_Leon : MonoBehaviour {
 
 	// Permite que el sonido suene una sola vez por toque
 	public bool varSoloSueneUnaVez;

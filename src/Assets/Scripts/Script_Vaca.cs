@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Script_Vaca : MonoBehaviour {
+public class Script_Vaca : MonoBehaviour {
 
 	// Permite que el sonido suene una sola vez por toque
 	public bool varSoloSueneUnaVez;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Script_detectar_toque : MonoBehaviour
+public class Script_detectar_toque : MonoBehaviour
 {
     // Verdadero mientras un dedo toca el objeto
     public bool EstoyPulsando;

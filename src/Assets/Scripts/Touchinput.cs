@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-public partial class Touchinput : MonoBehaviour {
+public class Touchinput : MonoBehaviour {
 
 	// Capas que reciben los toques
 	public LayerMask touchInputMask;

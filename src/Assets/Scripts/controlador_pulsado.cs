@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class controlador_pulsado : MonoBehaviour {
+public class controlador_pulsado : MonoBehaviour {
 
 	// Permite que el sonido suene una sola vez por toque
 	public bool varSoloSueneUnaVez;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class ControladorPrincipal : MonoBehaviour {
+public class ControladorPrincipal : MonoBehaviour {
 
 	// Imagenes que se muestran u ocultan durante el test
 	public GameObject BannerAnalizando;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public partial class IrAMenu : MonoBehaviour
+public class IrAMenu : MonoBehaviour
 {
     // Sonido del boton
     public AudioSource SonidoBoton;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public partial class IrAPlay : MonoBehaviour
+public class IrAPlay : MonoBehaviour
 {
     // Sonido del boton
     public AudioSource SonidoBoton;

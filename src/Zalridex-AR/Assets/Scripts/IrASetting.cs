@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public partial class IrASetting : MonoBehaviour
+public class IrASetting : MonoBehaviour
 {
     // Sonido del boton
     public AudioSource SonidoBoton;

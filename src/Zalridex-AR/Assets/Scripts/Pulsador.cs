@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Pulsador : MonoBehaviour {
+public class Pulsador : MonoBehaviour {
 
 	// Script que detecta el toque sobre el pulsador
 	public Script_detectar_toque varScriptButton1;

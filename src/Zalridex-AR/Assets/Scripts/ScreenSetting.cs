@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class ScreenSetting : MonoBehaviour {
+public class ScreenSetting : MonoBehaviour {
 
     // Controlador con las opciones del test
     public ControladorPrincipal varControladorPrincipal;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class ScreenSetting1 : MonoBehaviour {
+public class ScreenSetting1 : MonoBehaviour {
 
     // Sonido del boton
     public AudioSource SonidoBoton;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class ScreenSetting2 : MonoBehaviour {
+public class ScreenSetting2 : MonoBehaviour {
 
     // Sonido del boton
     public AudioSource SonidoBoton;

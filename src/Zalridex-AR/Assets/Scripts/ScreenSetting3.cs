@@ -1,5 +1,5 @@
 using UnityEngine;
-public partial class ScreenSetting3 : MonoBehaviour {
+public class ScreenSetting3 : MonoBehaviour {
 
     // Sonido del boton
     public AudioSource SonidoBoton;

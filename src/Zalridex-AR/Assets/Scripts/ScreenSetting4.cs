@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class ScreenSetting4 : MonoBehaviour {
+public class ScreenSetting4 : MonoBehaviour {
 
     // Sonido del boton
     public AudioSource SonidoBoton;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class ScreenSetting5 : MonoBehaviour {
+public class ScreenSetting5 : MonoBehaviour {
 
     // Sonido del boton
     public AudioSource SonidoBoton;
